@@ -17,7 +17,12 @@ namespace RJCP.IO.Ports
 
     public class SerialPortStream
     {
-        private FileStream _stream;
+        // Separate streams: Mono's FileStream sends bytes it has read back out on a later write
+        // when one stream both reads and writes a terminal.
+        private FileStream _input;
+        private FileStream _output;
+        // Bytes read by a ReadTo that timed out; the next ReadTo starts from them.
+        private readonly List<byte> _received = new List<byte>();
 
         public SerialPortStream(string port)
         {
@@ -26,7 +31,7 @@ namespace RJCP.IO.Ports
 
         public string PortName { get; set; }
 
-        public bool IsOpen => _stream != null;
+        public bool IsOpen => _input != null;
 
         /// <summary>Milliseconds that ReadTo waits before a TimeoutException; -1 waits forever.</summary>
         public int ReadTimeout { get; set; } = -1;
@@ -60,57 +65,64 @@ namespace RJCP.IO.Ports
             string error = stty.StandardError.ReadToEnd();
             stty.WaitForExit();
             if (stty.ExitCode != 0) throw new IOException("Cannot open " + PortName + ": " + error.Trim());
-            _stream = new FileStream(PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            _input = new FileStream(PortName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            _output = new FileStream(PortName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
         }
 
         public void Close()
         {
-            if (_stream != null) _stream.Dispose();
-            _stream = null;
+            if (_input != null) _input.Dispose();
+            if (_output != null) _output.Dispose();
+            _input = null;
+            _output = null;
+            _received.Clear();
         }
 
         public void Write(string text)
         {
             byte[] bytes = Encoding.UTF8.GetBytes(text);
-            OpenStream().Write(bytes, 0, bytes.Length);
-            _stream.Flush();
+            OpenStream();
+            _output.Write(bytes, 0, bytes.Length);
+            _output.Flush();
         }
 
         /// <summary>
         /// Reads until <paramref name="value"/> arrives and returns the text before it; the
-        /// terminator itself is consumed.
+        /// terminator itself is consumed. On a timeout what was read stays for the next call.
         /// </summary>
         public string ReadTo(string value)
         {
             byte[] end = Encoding.UTF8.GetBytes(value);
-            var received = new List<byte>();
             var buffer = new byte[1];
             var clock = Stopwatch.StartNew();
-            while (!EndsWith(received, end))
+            while (!EndsWith(_received, end))
             {
                 if (OpenStream().Read(buffer, 0, 1) == 1)
                 {
-                    received.Add(buffer[0]);
+                    _received.Add(buffer[0]);
                 }
                 else if (ReadTimeout >= 0 && clock.ElapsedMilliseconds >= ReadTimeout)
                 {
                     throw new TimeoutException("No \"" + value + "\" received on " + PortName + " within " + ReadTimeout + " ms");
                 }
             }
-            return Encoding.UTF8.GetString(received.ToArray(), 0, received.Count - end.Length);
+            string text = Encoding.UTF8.GetString(_received.ToArray(), 0, _received.Count - end.Length);
+            _received.Clear();
+            return text;
         }
 
         /// <summary>Drops every byte received and not read yet.</summary>
         public void DiscardInBuffer()
         {
+            _received.Clear();
             var buffer = new byte[256];
             while (OpenStream().Read(buffer, 0, buffer.Length) > 0) { }
         }
 
         private FileStream OpenStream()
         {
-            if (_stream == null) throw new InvalidOperationException("Port " + PortName + " is not open");
-            return _stream;
+            if (_input == null) throw new InvalidOperationException("Port " + PortName + " is not open");
+            return _input;
         }
 
         private static bool EndsWith(List<byte> data, byte[] end)
