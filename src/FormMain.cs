@@ -99,8 +99,10 @@ namespace PelvaLin
             panelSupervision.Dock = DockStyle.Fill;
 
             string[] ports = SerialPortStream.GetPortNames();
+            // Read before DataSource: selecting the first port writes it into the bound setting.
+            string rememberedPort = PelvaLin.Properties.Settings.Default.COMPort;
             cmbSerialPorts.DataSource = ports;
-            cmbSerialPorts.Text = PelvaLin.Properties.Settings.Default.COMPort;
+            cmbSerialPorts.Text = rememberedPort;
 
             toolTipReglages.SetToolTip(numericDewThreshold, "Seuil de déclenchement de l'interrupteur par rapport au point de rosée.\nUtilisé idéalement pour connecter une résistance chauffante qui se déclenchera en cas de risque de condensation.");
             toolTipReglages.SetToolTip(label23, "Déclenchement automatique.\nUtilisé idéalement pour connecter une résistance chauffante qui se déclenchera en cas de risque de condensation.");
