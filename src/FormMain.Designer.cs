@@ -821,7 +821,7 @@ namespace PelvaLin
             // 
             this.measureAltitude.AutoSize = true;
             this.measureAltitude.BackColor = System.Drawing.Color.Black;
-            this.measureAltitude.ForeColor = System.Drawing.Color.Transparent;
+            this.measureAltitude.ForeColor = System.Drawing.Color.White;
             this.measureAltitude.Location = new System.Drawing.Point(487, 83);
             this.measureAltitude.Name = "measureAltitude";
             this.measureAltitude.Size = new System.Drawing.Size(75, 17);
@@ -832,7 +832,7 @@ namespace PelvaLin
             // 
             this.measurePressure.AutoSize = true;
             this.measurePressure.BackColor = System.Drawing.Color.Black;
-            this.measurePressure.ForeColor = System.Drawing.Color.Transparent;
+            this.measurePressure.ForeColor = System.Drawing.Color.White;
             this.measurePressure.Location = new System.Drawing.Point(487, 55);
             this.measurePressure.Name = "measurePressure";
             this.measurePressure.Size = new System.Drawing.Size(92, 17);
@@ -861,7 +861,7 @@ namespace PelvaLin
             // 
             this.measureDew.AutoSize = true;
             this.measureDew.BackColor = System.Drawing.Color.Black;
-            this.measureDew.ForeColor = System.Drawing.Color.Transparent;
+            this.measureDew.ForeColor = System.Drawing.Color.White;
             this.measureDew.Location = new System.Drawing.Point(152, 84);
             this.measureDew.Name = "measureDew";
             this.measureDew.Size = new System.Drawing.Size(118, 17);
@@ -881,7 +881,7 @@ namespace PelvaLin
             // 
             this.measureHR.AutoSize = true;
             this.measureHR.BackColor = System.Drawing.Color.Black;
-            this.measureHR.ForeColor = System.Drawing.Color.Transparent;
+            this.measureHR.ForeColor = System.Drawing.Color.White;
             this.measureHR.Location = new System.Drawing.Point(486, 27);
             this.measureHR.Name = "measureHR";
             this.measureHR.Size = new System.Drawing.Size(40, 17);
@@ -901,7 +901,7 @@ namespace PelvaLin
             // 
             this.measureTempAmb.AutoSize = true;
             this.measureTempAmb.BackColor = System.Drawing.Color.Black;
-            this.measureTempAmb.ForeColor = System.Drawing.Color.Transparent;
+            this.measureTempAmb.ForeColor = System.Drawing.Color.White;
             this.measureTempAmb.Location = new System.Drawing.Point(152, 55);
             this.measureTempAmb.Name = "measureTempAmb";
             this.measureTempAmb.Size = new System.Drawing.Size(89, 17);
@@ -921,7 +921,7 @@ namespace PelvaLin
             // 
             this.measureTempPCB.AutoSize = true;
             this.measureTempPCB.BackColor = System.Drawing.Color.Black;
-            this.measureTempPCB.ForeColor = System.Drawing.Color.Transparent;
+            this.measureTempPCB.ForeColor = System.Drawing.Color.White;
             this.measureTempPCB.Location = new System.Drawing.Point(152, 27);
             this.measureTempPCB.Name = "measureTempPCB";
             this.measureTempPCB.Size = new System.Drawing.Size(91, 17);
