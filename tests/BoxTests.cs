@@ -245,7 +245,7 @@ namespace PelvaLin.Tests
         {
             Ui.WithBox((form, box, link) =>
             {
-                using (new Dialogs("Telescope mount main", "", "Heater"))
+                using (new Dialogs("Telescope mount main|OK", "|OK", "Heater|OK"))
                 {
                     Ui.Click(form, "labelDevice3_Click", Get<Label>(form, "lblSwitchName3"));
                     // The names are read back after each rename, as a user's next click would find them.

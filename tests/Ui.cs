@@ -118,8 +118,9 @@ namespace PelvaLin.Tests
     }
 
     /// <summary>
-    /// Answers the dialogs that open, in turn, as a user would: a button is named by its text, and an
-    /// input box gets the answer typed in before OK. Texts holds "caption: message" of each dialog.
+    /// Answers the dialogs that open, in turn, as a user would: an answer names the button to click,
+    /// and "text|button" first types the text into the input box or the file dialog's name box.
+    /// Texts holds "caption: message" of each dialog.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
@@ -142,11 +143,12 @@ namespace PelvaLin.Tests
                 Texts.Add(dialog.Text + ": " + (message != null ? message.GetValue(dialog) : dialog.Controls.OfType<Label>().First().Text));
                 // A dialog that no answer was given for is closed with its first button.
                 string answer = _answers.Count > 0 ? _answers.Dequeue() : dialog.Controls.OfType<Button>().First().Text;
-                TextBox input = dialog.Controls.OfType<TextBox>().FirstOrDefault();
-                if (input != null)
+                if (answer.Contains("|"))
                 {
-                    input.Text = answer;
-                    answer = "OK";
+                    Control input = (Control)dialog.Controls.OfType<TextBox>().FirstOrDefault()
+                        ?? dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    input.Text = answer.Split('|')[0];
+                    answer = answer.Split('|')[1];
                 }
                 dialog.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick();
             }
