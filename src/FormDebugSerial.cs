@@ -69,7 +69,7 @@ namespace PelvaLin {
       } // BtnSend_Click
 
       private void btnCloseForm_Click(object sender, EventArgs e) {
-
+         Close();
       }
 
       private void textBoxReceive_TextChanged(object sender, EventArgs e) {
