@@ -1,0 +1,52 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PelvaLin.Tests
+{
+    public class DebugConsoleTests
+    {
+        [Fact]
+        public void ConsoleSendsByReturnAndButtonShowsTheReplyAndSortirCloses()
+        {
+            Ui.WithBox((form, box, link) =>
+            {
+                Ui.Get<Timer>(form, "timerSupervision").Stop();
+                Ui.Click(form, "BtnDebug_Click");
+                var console = (FormDebugSerial)FormMain.winDebug;
+                TextBox send = Ui.Get<TextBox>(console, "textBoxSend");
+                TextBox receive = Ui.Get<TextBox>(console, "textBoxReceive");
+
+                send.Text = "GETVERSION#";
+                Ui.Call(console, "textBoxSend_KeyDown", send, new KeyEventArgs(Keys.Return));
+                Ui.Until(() => receive.Text == "PowerBox stand-in 1.0");
+                Assert.Equal("", send.Text);
+                send.Text = "GETSWITCHNAME#2#";
+                Ui.Click(console, "btnSend_Click");
+                Ui.Until(() => receive.Text == "Prise 2");
+
+                Ui.Click(console, "btnCloseForm_Click");
+                Assert.Null(FormMain.winDebug);
+                Assert.True(console.IsDisposed);
+                Ui.Click(form, "BtnDebug_Click");
+                Assert.NotNull(FormMain.winDebug);
+            });
+        }
+
+        [Fact]
+        public void ConsoleRefusedWhenNotConnected()
+        {
+            FormMain form = Ui.ShowMainForm();
+            try
+            {
+                using (var dialogs = new Dialogs("OK"))
+                {
+                    Ui.Click(form, "BtnDebug_Click");
+                    Assert.Equal("Information Sysaria: Pas de connexion active : \nImpossible d'ouvrir la console de test", dialogs.Texts.Single());
+                }
+                Assert.Null(FormMain.winDebug);
+            }
+            finally { Ui.Close(form); }
+        }
+    }
+}
