@@ -77,8 +77,7 @@ namespace ScottPlot
         /// <summary>Adds a right-hand axis; series reach it through their YAxisIndex.</summary>
         public Axis AddAxis(Renderable.Edge edge, int axisIndex, string title, Color? color)
         {
-            while (_yAxes.Count <= axisIndex) _yAxes.Add(new Axis(true));
-            Axis axis = _yAxes[axisIndex];
+            Axis axis = AxisAt(axisIndex);
             axis.Label(title);
             axis.AxisColor = color;
             return axis;
@@ -111,9 +110,15 @@ namespace ScottPlot
         /// <summary>Fixes the given limits of one Y axis; a limit left null stays fitted to the data.</summary>
         public void SetAxisLimits(double? yMin = null, double? yMax = null, int yAxisIndex = 0)
         {
-            while (_yAxes.Count <= yAxisIndex) _yAxes.Add(new Axis(true));
-            if (yMin.HasValue) _yAxes[yAxisIndex].Min = yMin;
-            if (yMax.HasValue) _yAxes[yAxisIndex].Max = yMax;
+            if (yMin.HasValue) AxisAt(yAxisIndex).Min = yMin;
+            if (yMax.HasValue) AxisAt(yAxisIndex).Max = yMax;
+        }
+
+        /// <summary>The Y axis of that index, added with its ticks shown where it is new.</summary>
+        private Axis AxisAt(int index)
+        {
+            while (_yAxes.Count <= index) _yAxes.Add(new Axis(true));
+            return _yAxes[index];
         }
 
         public void SaveFig(string filePath, int width, int height)
