@@ -68,7 +68,11 @@ namespace PowerBox
                     string command;
                     try { command = _port.ReadTo("#"); }
                     catch (TimeoutException) { continue; }
-                    string reply = Answer(command);
+                    string reply;
+                    // A box ignores what it cannot read: a command whose outlet number or threshold is
+                    // missing, not a number or out of range gets no answer and changes nothing.
+                    try { reply = Answer(command); }
+                    catch (Exception e) when (e is TimeoutException || e is FormatException || e is OverflowException || e is IndexOutOfRangeException) { continue; }
                     if (reply != null) _port.Write(reply + "#");
                 }
             }
@@ -93,7 +97,11 @@ namespace PowerBox
                 case "GETSETUP": return string.Join(",", Setup);
                 case "SETSETUP":
                     string[] fields = Argument().Split(',');
-                    if (fields.Length == Setup.Length) Setup = fields;
+                    if (fields.Length == Setup.Length)
+                    {
+                        double.Parse(fields[5], CultureInfo.InvariantCulture);
+                        Setup = fields;
+                    }
                     return string.Join(",", Setup);
                 case "GETVERSION": return Version;
                 case "RESTARTHARDWARE": Restart(); return null;
@@ -147,7 +155,7 @@ namespace PowerBox
             .Concat(amps.Select(Format))
             .Concat(new[]
             {
-                Format(BoxTemperature ?? outside + 8 + 2 * amps.Sum()),
+                Format(BoxTemperature ?? OutsideTemperature + 8 + 2 * amps.Sum()),
                 Format(Humidity),
                 Format(Pressure),
                 SensorPresent ? Format(dew) : "nan",
