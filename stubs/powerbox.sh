@@ -8,7 +8,9 @@ link=${1:-/dev/ttyUSB0}
 shift || true
 box=$(mktemp -u /tmp/powerbox.XXXXXX)
 dotnet build -v q "$here/PowerBox/PowerBox.csproj" >/dev/null
-socat "pty,raw,echo=0,link=$link" "pty,raw,echo=0,link=$box" &
+# Run as root, the build's folders go back to the checkout's owner, whose own builds write there too.
+chown -R --reference="$here" "$here"/PowerBox/{bin,obj} "$here"/RJCP.IO.Ports/{bin,obj}
+socat "pty,raw,echo=0,mode=666,link=$link" "pty,raw,echo=0,link=$box" &
 trap 'kill $! 2>/dev/null' EXIT
 while [ ! -e "$box" ] || [ ! -e "$link" ]; do sleep 0.1; done
 mono "$here/PowerBox/bin/Debug/net48/PowerBox.exe" "$box" "$@"
