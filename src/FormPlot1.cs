@@ -228,10 +228,10 @@ namespace PelvaLin {
       private void FormPlot1_FormClosing(object sender, FormClosingEventArgs e)
       {
          // ref form becomes null before height release memory when closing the form
-         // this stop the recursive task
+         // this stop the recursive task; only the ref to this window, the other chart keeps its own
 
-         FormMain.winGraph1 = null;
-         FormMain.winGraph2 = null;
+         if (FormMain.winGraph1 == this) FormMain.winGraph1 = null;
+         if (FormMain.winGraph2 == this) FormMain.winGraph2 = null;
 
          // dispose form
          Dispose();

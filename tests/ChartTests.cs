@@ -62,6 +62,20 @@ namespace PelvaLin.Tests
         }
 
         [Fact]
+        public void ClosingOneChartKeepsTheOtherWindow()
+        {
+            WithChart("BtnGraph1_Click", (form, currents) =>
+            {
+                Ui.Click(form, "btnGraph2_Click");
+                Form conditions = FormMain.winGraph2;
+                currents.Close();
+                Assert.Null(FormMain.winGraph1);
+                Ui.Click(form, "btnGraph2_Click");
+                Assert.Same(conditions, FormMain.winGraph2);
+            });
+        }
+
+        [Fact]
         public void ChartRefusedWhenNotConnected()
         {
             FormMain form = Ui.ShowMainForm();
