@@ -48,7 +48,7 @@ namespace PelvaLin {
 
       //--------------------------------------------------------------------
       //                        Send command
-      private void btnSend_Click(object sender, EventArgs e) {
+      private async void btnSend_Click(object sender, EventArgs e) {
          string mEnteredCommand;
 
          // With no port or a closed port, the click does nothing.
@@ -59,7 +59,7 @@ namespace PelvaLin {
             _serialPort.Write(mEnteredCommand);
 
             try {
-               SetAnswer();
+               await SetAnswer();
             } catch {
                string caption = "Information Sysaria";
                MessageBox.Show("Erreur de requête", caption);
