@@ -34,6 +34,30 @@ namespace PelvaLin.Tests
         }
 
         [Fact]
+        public void UnansweredCommandShowsRequestErrorAndNextCommandIsAnswered()
+        {
+            Ui.WithBox((form, box, link) =>
+            {
+                Ui.Get<Timer>(form, "timerSupervision").Stop();
+                Ui.Click(form, "BtnDebug_Click");
+                var console = (FormDebugSerial)FormMain.winDebug;
+                TextBox send = Ui.Get<TextBox>(console, "textBoxSend");
+                TextBox receive = Ui.Get<TextBox>(console, "textBoxReceive");
+
+                using (var dialogs = new Dialogs("OK"))
+                {
+                    send.Text = "GETSWITCHNAME#";
+                    Ui.Click(console, "btnSend_Click");
+                    Ui.Until(() => dialogs.Texts.Count > 0);
+                    Assert.Equal("Information Sysaria: Erreur de requête", dialogs.Texts.Single());
+                }
+                send.Text = "GETVERSION#";
+                Ui.Click(console, "btnSend_Click");
+                Ui.Until(() => receive.Text == "PowerBox stand-in 1.0");
+            });
+        }
+
+        [Fact]
         public void ConsoleRefusedWhenNotConnected()
         {
             FormMain form = Ui.ShowMainForm();
