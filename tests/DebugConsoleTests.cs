@@ -6,16 +6,23 @@ namespace PelvaLin.Tests
 {
     public class DebugConsoleTests
     {
+        /// <summary>Opens the console through FormMain's Debug button, supervision stopped so that only the console talks to the box.</summary>
+        static FormDebugSerial OpenConsole(FormMain form, out TextBox send, out TextBox receive)
+        {
+            Ui.Get<Timer>(form, "timerSupervision").Stop();
+            Ui.Click(form, "BtnDebug_Click");
+            var console = (FormDebugSerial)FormMain.winDebug;
+            send = Ui.Get<TextBox>(console, "textBoxSend");
+            receive = Ui.Get<TextBox>(console, "textBoxReceive");
+            return console;
+        }
+
         [Fact]
         public void ConsoleSendsByReturnAndButtonShowsTheReplyAndSortirCloses()
         {
             Ui.WithBox((form, box, link) =>
             {
-                Ui.Get<Timer>(form, "timerSupervision").Stop();
-                Ui.Click(form, "BtnDebug_Click");
-                var console = (FormDebugSerial)FormMain.winDebug;
-                TextBox send = Ui.Get<TextBox>(console, "textBoxSend");
-                TextBox receive = Ui.Get<TextBox>(console, "textBoxReceive");
+                FormDebugSerial console = OpenConsole(form, out TextBox send, out TextBox receive);
 
                 send.Text = "GETVERSION#";
                 Ui.Call(console, "textBoxSend_KeyDown", send, new KeyEventArgs(Keys.Return));
@@ -38,11 +45,7 @@ namespace PelvaLin.Tests
         {
             Ui.WithBox((form, box, link) =>
             {
-                Ui.Get<Timer>(form, "timerSupervision").Stop();
-                Ui.Click(form, "BtnDebug_Click");
-                var console = (FormDebugSerial)FormMain.winDebug;
-                TextBox send = Ui.Get<TextBox>(console, "textBoxSend");
-                TextBox receive = Ui.Get<TextBox>(console, "textBoxReceive");
+                FormDebugSerial console = OpenConsole(form, out TextBox send, out TextBox receive);
 
                 using (var dialogs = new Dialogs("OK"))
                 {
