@@ -25,6 +25,9 @@ namespace ScottPlot
         private string _xLabel = "";
         private bool _grid;
         private bool _legend;
+        // The X limits are fitted at the first render with data, then kept until AxisAutoX.
+        private double? _xMin;
+        private double? _xMax;
         private double _marginX = 0.05;
         private double _marginY = 0.1;
         private Color _figureBack = Color.White;
@@ -102,9 +105,12 @@ namespace ScottPlot
             return scatter;
         }
 
-        /// <summary>The X axis is fitted to the data at every render, so there is nothing to keep here.</summary>
+        /// <summary>Fits the X axis to the series now; those limits stay until the next call.</summary>
         public void AxisAutoX()
         {
+            Range(_series.SelectMany(s => s.Xs).ToArray(), null, null, _marginX, out double min, out double max);
+            _xMin = min;
+            _xMax = max;
         }
 
         /// <summary>Fixes the given limits of one Y axis; a limit left null stays fitted to the data.</summary>
@@ -149,7 +155,8 @@ namespace ScottPlot
                 g.DrawString(_xLabel, font, textBrush, data.Left + (data.Width - xLabel.Width) / 2, data.Bottom + 25);
 
                 double[] allX = _series.SelectMany(s => s.Xs).ToArray();
-                Range(allX, null, null, _marginX, out double xMin, out double xMax);
+                if (_xMin == null && allX.Length > 0) AxisAutoX();
+                Range(allX, _xMin, _xMax, _marginX, out double xMin, out double xMax);
                 Func<double, float> toX = x => (float)(data.Left + (x - xMin) / (xMax - xMin) * data.Width);
                 using (var gridPen = new Pen(_gridColor))
                 {
