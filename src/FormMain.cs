@@ -324,8 +324,17 @@ namespace PelvaLin
                     _serialPort.DiscardInBuffer();
                     string SerialOut = "SETSWITCHNAME#" + numInterrupt + "#" + txtLabel + "#";
                     _serialPort.Write(SerialOut);
-                    // The label shows the name as echoed by the box, not the typed text.
-                    return _serialPort.ReadTo("#");
+                    // The label shows the name as echoed by the box, not the typed text; with no
+                    // answer it keeps its current text.
+                    try
+                    {
+                        return _serialPort.ReadTo("#");
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Error(String.Format("[ChangeDeviceName] : Erreur : {0}", ex));
+                        return lblSender.Text;
+                    }
                 }
             }
             else
@@ -776,7 +785,9 @@ namespace PelvaLin
                     Log.Error(String.Format("[GetDataHardware] : checkConnection : {0}", IsConnected()));
                 }
             }
-            else
+            // A failed check is counted by IsConnected, which disconnects at the fifth in a row;
+            // only a missing or closed port disconnects here.
+            else if (_serialPort == null || !_serialPort.IsOpen)
             {
                 Log.Information(String.Format("[GetDataHardware] : checkConnection : {0}", IsConnected()));
                 Disconnect("[GetDataHardware] : pas de port série accessible");
@@ -927,6 +938,7 @@ namespace PelvaLin
             {
                 Log.Information(String.Format("[StoredataHardware] : nombre de points sauvegardés : {0} / 20000 possibles", time.Count));
             }
+            int count = time.Count;
             try
             {
                 // Field order of the GETSTATE payload: 0 time, 1 voltage, 2 to 5 outlet states, 6
@@ -973,6 +985,11 @@ namespace PelvaLin
             catch (Exception ex)
             {
                 Log.Error(String.Format("[StoredataHardware] : Erreur de stockage des données : {0}", ex));
+                // The values already added from this frame are taken out, so the lists stay parallel.
+                foreach (System.Collections.IList list in new System.Collections.IList[] { time, voltage, power1, power2, power3, power4, current1, current2, current3, current4, pcbTemp, humidity, pressure, dewPoint, altitude, tempEnvt })
+                {
+                    while (list.Count > count) list.RemoveAt(count);
+                }
             }
         }
 
