@@ -136,6 +136,8 @@ namespace PelvaLin {
                plot1.Plot.AddScatter(xs: newArrayTime, ys: ConvertToDoubleArray(FormMain.current2.ToArray()), label: FormMain.switchName2, lineWidth: 3, markerSize: 5, markerShape: MarkerShape.none, lineStyle: LineStyle.Solid);
                plot1.Plot.AddScatter(xs: newArrayTime, ys: ConvertToDoubleArray(FormMain.current3.ToArray()), label: FormMain.switchName3, lineWidth: 3, markerSize: 5, markerShape: MarkerShape.none, lineStyle: LineStyle.Solid);
                plot1.Plot.AddScatter(xs: newArrayTime, ys: ConvertToDoubleArray(FormMain.current4.ToArray()), label: FormMain.switchName4, lineWidth: 3, markerSize: 5, markerShape: MarkerShape.none, lineStyle: LineStyle.Solid);
+               // X follows the samples, as in the weather branch.
+               plot1.Plot.AxisAutoX();
                // A floor just below zero keeps a zero-current line visible above the bottom edge.
                plot1.Plot.SetAxisLimits(yMin: -0.1, yAxisIndex: 0);
 
