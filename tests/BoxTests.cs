@@ -204,6 +204,13 @@ namespace PelvaLin.Tests
             {
                 Get<Timer>(form, "timerSupervision").Stop();
                 Port.ReadTimeout = 200;
+                // One missed check during a poll is a single failure, not a disconnection.
+                box.Replies["C"] = null;
+                var poll = (System.Threading.Tasks.Task)Ui.Call(form, "GetDataHardware");
+                Ui.Until(() => poll.IsCompleted);
+                Assert.True(Port.IsOpen);
+                box.Replies.TryRemove("C", out _);
+                Assert.True((bool)Ui.Call(form, "IsConnected"));
                 link.Stop();
                 for (int i = 0; i < 4; i++) Assert.False((bool)Ui.Call(form, "IsConnected"));
                 link.Start();
@@ -245,7 +252,7 @@ namespace PelvaLin.Tests
         {
             Ui.WithBox((form, box, link) =>
             {
-                using (new Dialogs("Telescope mount main|OK", "|OK", "Heater|OK"))
+                using (new Dialogs("Telescope mount main|OK", "|OK", "Heater|OK", "Lamp|OK"))
                 {
                     Ui.Click(form, "labelDevice3_Click", Get<Label>(form, "lblSwitchName3"));
                     // The names are read back after each rename, as a user's next click would find them.
@@ -254,6 +261,11 @@ namespace PelvaLin.Tests
                     Ui.Pump(300);
                     Ui.Click(form, "labelDevice4_Click", Get<Label>(form, "lblReglagesItem4"));
                     Ui.Until(() => FormMain.switchName4 == "Heater");
+                    // A rename the box does not answer keeps the name shown.
+                    box.Replies["SETSWITCHNAME"] = null;
+                    Port.ReadTimeout = 200;
+                    Ui.Click(form, "labelDevice2_Click", Get<Label>(form, "lblSwitchName2"));
+                    Assert.Equal("Prise 2", Get<Label>(form, "lblSwitchName2").Text);
             }
             Assert.Equal("Telescope mount.", box.Names[2]);
             Assert.Equal("Prise 1", FormMain.switchName1);

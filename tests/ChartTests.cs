@@ -40,6 +40,12 @@ namespace PelvaLin.Tests
                 Assert.Equal(FormMain.current3.Select(c => (double)c), series[2].Ys);
                 Assert.Equal(1, series[4].YAxisIndex);
                 Assert.Equal(3, series[4].Xs.Length);
+                // The time axis follows the samples taken after the first draw.
+                Ui.Pump(2000);
+                Ui.Click(form, "TimerSupervision_Tick");
+                Ui.Until(() => FormMain.time.Count == 4);
+                Ui.Click(chart, "timerUpdate_Tick");
+                Assert.True(Ui.Get<double?>(Ui.Get<FormsPlot>(chart, "plot1").Plot, "_xMax") >= FormMain.time.Last());
 
                 chart.WindowState = FormWindowState.Minimized;
                 Ui.Click(form, "BtnGraph1_Click");
