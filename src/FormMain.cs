@@ -417,8 +417,7 @@ namespace PelvaLin
             }
             else
             {
-                string message = "Information Sysaria";
-                MessageBox.Show("Pas de connexion active", message);
+                MessageBox.Show("Pas de connexion active", "Information Sysaria");
             }
         }
 
@@ -443,8 +442,7 @@ namespace PelvaLin
             }
             else
             {
-                string message = "Information Sysaria";
-                MessageBox.Show("Pas de connexion active", message);
+                MessageBox.Show("Pas de connexion active", "Information Sysaria");
             }
         }
 
@@ -470,8 +468,7 @@ namespace PelvaLin
             }
             else
             {
-                string message = "Information Sysaria";
-                MessageBox.Show("Pas de connexion active : \nImpossible d'ouvrir la console de test", message);
+                MessageBox.Show("Pas de connexion active : \nImpossible d'ouvrir la console de test", "Information Sysaria");
             }
         }
 
@@ -560,9 +557,7 @@ namespace PelvaLin
                     }
                     catch
                     {
-                        string message3 = "Le port " + (_serialPort.PortName) + " n'est pas disponible";
-                        string title3 = "Information Sysaria PowerBox";
-                        MessageBox.Show(message3, title3);
+                        MessageBox.Show("Le port " + _serialPort.PortName + " n'est pas disponible", "Information Sysaria PowerBox");
                     }
 
                     if (_serialPort != null && _serialPort.IsOpen)
@@ -595,16 +590,14 @@ namespace PelvaLin
                             else
                             { 
 
-                                string message3 = "Information Sysaria";
-                                MessageBox.Show("Erreur de réponse du boitier PowerBox", message3);
+                                MessageBox.Show("Erreur de réponse du boitier PowerBox", "Information Sysaria");
                                 _serialPort.Close();
                                 timerSupervision.Stop();
                             }
                         }
                         catch 
                         {
-                            string message3 = "Information Sysaria";
-                            MessageBox.Show("Pas de connexion active", message3);
+                            MessageBox.Show("Pas de connexion active", "Information Sysaria");
                             _serialPort.Close();
                         }
                     }
