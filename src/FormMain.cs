@@ -142,14 +142,12 @@ namespace PelvaLin
         /// </summary>
         private string CalculateChecksum(string dataStr)
         {
-            int strLen = dataStr.Length + 1;
-            char[] dataChar = dataStr.ToCharArray();
             byte CK_A = 0;
             byte CK_B = 0;
 
-            for (int i = 0; i < strLen - 1; i++)
+            for (int i = 0; i < dataStr.Length; i++)
             {
-                int Data = dataChar[i];
+                int Data = dataStr[i];
                 // The modulo keeps each sum in 0..254, so the byte cast never wraps.
                 CK_A = (byte)((CK_A + Data) % 255);
                 CK_B = (byte)((CK_A + CK_B) % 255);
@@ -533,7 +531,6 @@ namespace PelvaLin
         {
             if (btnConnexion.Text == "Connexion")
             {
-                _serialPort = null;
                 _serialPort = new SerialPortStream(portName);
 
                 if (!_serialPort.IsOpen)
@@ -755,7 +752,6 @@ namespace PelvaLin
                    // leaves the previous sample in place.
                    if (CalculateChecksum(dataStr) == lectureStr[(lectureStr.Length) - 2] + "," + lectureStr[(lectureStr.Length) - 1])
                    {
-                        lastData = null;
                         // lastData holds only payload fields; StoredataHardware reads indices 0 to
                         // 15 from it.
                         lastData = new string[(lectureStr.Length) - 2];
