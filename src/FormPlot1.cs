@@ -194,7 +194,7 @@ namespace PelvaLin {
                using (StreamWriter sw = new StreamWriter(sfd.FileName)) {
                   // current1 sets the row count, and every other list is read with the same index,
                   // so each needs at least this many entries.
-                  int length = ConvertToDoubleArray(FormMain.current1.ToArray()).Length;
+                  int length = FormMain.current1.Count;
 
                   // The 16 header columns follow the order of the 16 values per row; the On/Off
                   // columns come from power1–power4.
